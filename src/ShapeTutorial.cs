@@ -1,0 +1,66 @@
+using UnityEngine;
+using UnityEngine.UI;
+
+public class ShapeTutorial : MonoBehaviour
+{
+    public GameObject parent;
+    GameObject _gm;
+    public Sprite[] _image;
+    public Text _text;
+    public string[] _string;
+    int nextImage;
+
+    public GameObject sounds;
+    public AudioClip buttonPressed;
+
+
+    // Use this for initialization
+    void Start ()
+    {
+        _gm = GameObject.Find("_GM");
+        StartOver();
+	}
+
+    public void StartOver()
+    {
+        _string[0] = localization.shaps_1;
+        _string[1] = localization.shaps_2;
+        nextImage = 0;
+        _text.text = _string[0];
+        GetComponent<Image>().sprite = _image[0];
+
+        if (PlayerPrefs.GetInt("LangugeSave") >= 6)
+        {
+            _text.GetComponent<Text>().text = ArabicSupport.ArabicFixer.Fix(_text.GetComponent<Text>().text, true, false);
+        }
+
+    }
+
+    public void NextImageButton()
+    {
+        nextImage += 1;
+        if (nextImage >= _image.Length)
+        {
+
+            _gm.GetComponent<GameManager>().ShapsButton();
+            parent.SetActive(false);
+        }
+        else
+        {
+            GetComponent<Image>().sprite = _image[nextImage];
+           
+            if (GameManager.enabeldSound == true)
+            {
+                sounds.GetComponent<AudioSource>().PlayOneShot(buttonPressed);
+            }   
+            
+            _text.text = _string[nextImage];
+
+            if (PlayerPrefs.GetInt("LangugeSave") >= 6)
+            {
+                _text.GetComponent<Text>().text = ArabicSupport.ArabicFixer.Fix(_text.GetComponent<Text>().text, true, false);
+            }
+        }
+       
+    }
+}
