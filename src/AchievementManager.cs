@@ -38,6 +38,7 @@ public class AchievementManager : MonoBehaviour
         {
             if (success)
             {
+                GPGDemo.enabelLeaderboard = true;
                 Debug.Log("Login Sucess");
             }
             else
@@ -78,6 +79,7 @@ public class AchievementManager : MonoBehaviour
     public void OnLogOut()
     {
         ((PlayGamesPlatform)Social.Active).SignOut();
+        GPGDemo.enabelLeaderboard = false;
     }
 
     public void CheckAchivments()

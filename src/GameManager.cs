@@ -930,7 +930,7 @@ public class GameManager : MonoBehaviour
 		instance.MenuTotalScore.text = localization.totalScoreText + totalScore;
 		PlayerPrefs.SetInt("TotalScoreSave", totalScore);
 		PlayerPrefs.SetInt("TotalStarsSave", totalstars);
-		instance.leaderBoard.GetComponent<GPGDemo>().OnAddScoreToLeaderBorad();
+		instance.leaderBoard.GetComponent<AchievementManager>().OnAddScoreToLeaderBorad();
 		instance.achivmentsObj.GetComponent<AchievementManager>().CheckAchivments();
 
 		instance.totalScoreWin.text = totalScore.ToString("F0"); 
@@ -967,7 +967,7 @@ public class GameManager : MonoBehaviour
 		instance.MenuTotalScore.text = localization.totalScoreText + totalScore;
 		PlayerPrefs.SetInt("TotalScoreSave", totalScore);
 
-		instance.leaderBoard.GetComponent<GPGDemo>().OnAddScoreToLeaderBorad();
+		instance.leaderBoard.GetComponent<AchievementManager>().OnAddScoreToLeaderBorad();
 		instance.achivmentsObj.GetComponent<AchievementManager>().CheckAchivments();
 
 		instance.totalScoreWin.text = totalScore.ToString("F0"); 
