@@ -72,7 +72,10 @@ public class Achievements : MonoBehaviour
 
     public static void BirdHit()
     {
-
+        if (!allBirdsHit.completed)
+        {
+            Social.ReportProgress(allBirdsHit.id, 100.0, AchievementSubmitted);
+        }
     }
 
     /// <summary>

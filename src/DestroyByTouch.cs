@@ -17,8 +17,22 @@ public class DestroyByTouch : MonoBehaviour {
 		sounds = GameObject.Find("Sound");
 	}
 
+	/// <summary>
+	/// Hold and drag: while a finger is held the object stands at it with its collider on; with no
+	/// finger held its collider is off.
+	/// </summary>
 	void Update ()
 	{
+		if (Input.GetMouseButton(0))
+		{
+			Vector3 finger = Camera.main.ScreenToWorldPoint(Input.mousePosition);
+			transform.position = new Vector3(finger.x, finger.y, 0);
+			GetComponent<Collider2D>().enabled = true;
+		}
+		else
+		{
+			GetComponent<Collider2D>().enabled = false;
+		}
 	}
 
 	void OnTriggerEnter2D(Collider2D other)

@@ -14,8 +14,8 @@ public class InAppManager : MonoBehaviour {
 
 
 	/// <summary>
-	/// No pack size is passed, so the product bought is whatever Purchaser.BuyConsumable chooses;
-	/// the same holds for the other three handlers.
+	/// No pack size is passed, so each handler buys what Purchaser.BuyConsumable buys: the simple
+	/// pack.
 	/// </summary>
 	public void InApp_100Stars (){
 		GetComponent<Purchaser> ().BuyConsumable ();

@@ -1834,8 +1834,8 @@ public class LevelsManager : MonoBehaviour
         if (currentlevelSave >= 45) ApplyLevelColors(BGColor_45, ShildColor_45, 45, 2.7f);
         if (currentlevelSave >= 46) ApplyLevelColors(BGColor_46, ShildColor_46, 46, 2.7f);
         if (currentlevelSave >= 47) ApplyLevelColors(BGColor_47, ShildColor_47, 47, 2.7f);
-        if (PlayerPrefs.GetInt("ColorsSave") >= 48) ApplyLevelColors(BGColor_48, ShildColor_48, 48, 2.7f);
-        if (PlayerPrefs.GetInt("ColorsSave") >= 49) ApplyLevelColors(BGColor_49, ShildColor_49, 49, 2.8f);
+        if (currentlevelSave >= 48) ApplyLevelColors(BGColor_48, ShildColor_48, 48, 2.7f);
+        if (currentlevelSave >= 49) ApplyLevelColors(BGColor_49, ShildColor_49, 49, 2.8f);
 
         // Mode setup waits for one more frame end. For one frame the spinner therefore turns at
         // the theme speed before mode 1 or mode 3 overrides it.

@@ -138,6 +138,9 @@ namespace CompleteProject
 
         public void BuyConsumable()
         {
+            // Buy the consumable product, the simple pack, using its general identifier. Expect a
+            // response either through ProcessPurchase or OnPurchaseFailed asynchronously.
+            BuyProductID(kProductIDSimpleConsumable);
         }
 
 
