@@ -11,9 +11,9 @@ namespace ArabicSupport
     public static class ArabicFixer
     {
         /// <summary>Each letter's forms in Unicode's order: isolated, final, initial, medial.</summary>
-        static Dictionary<char, string> forms = new Dictionary<char, string>();
+        static readonly Dictionary<char, string> forms = new Dictionary<char, string>();
         /// <summary>The lam-alef ligature for each alef: isolated, final.</summary>
-        static Dictionary<char, string> lamAlef = new Dictionary<char, string>();
+        static readonly Dictionary<char, string> lamAlef = new Dictionary<char, string>();
 
         static ArabicFixer()
         {
