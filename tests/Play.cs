@@ -102,12 +102,12 @@ public abstract class Play : IDisposable
     /// <summary>Taps the matching colour for each enemy in turn until the round is won.</summary>
     protected static void DefendRound()
     {
-        while (!Obj("WinPopup").activeSelf)
+        while (Obj("LevelParent").activeSelf)
         {
             WaitForEnemies();
             var enemy = TapColourOfNearest();
             WaitUntil(() => enemy == null);
-            WaitUntil(() => Enemies().Count > 0 || Obj("WinPopup").activeSelf, 10);
+            WaitUntil(() => Enemies().Count > 0 || !Obj("LevelParent").activeSelf, 10);
         }
     }
 
