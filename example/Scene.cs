@@ -121,6 +121,9 @@ public static class Scene
         var giftFinishSprite = Make("Sprite", giftFinish);
         giftFinishSprite.AddComponent<SpriteRenderer>().sprite = Art("Gift");
         giftFinishSprite.AddComponent<SetColor>();
+        var boxParticles = Make("Particles", giftFinish);
+        boxParticles.AddComponent<ParticleSystem>();
+        boxParticles.AddComponent<BoxParticalAnim>();
         var circle = Make("LeaserCircle");
         var circleManager = Add<LeaserCircleManager>(circle, 3f);
         circleManager.particalExp = explosion;
@@ -281,8 +284,6 @@ public static class Scene
         unityAds.sounds = sound;
         unityAds.rewards = Clip("Reward");
         unityAds.zoneId = "rewardedVideo";
-        starsWin.SetActive(false);
-        starsGameOver.SetActive(false);
         Make("LoadAll").AddComponent<LoadAllObjects>().objects = new[] { starsWin, starsGameOver };
 
         var shop = Make("Shop", null, false);
@@ -348,9 +349,6 @@ public static class Scene
         giftController.explosionSound = Clip("Explosion");
         giftController.congSound = Clip("Congratulations");
         giftController.prize = new[] { "Ice", "Laser", "Shield", "Shot", "Ice", "Laser", "Shield", "Shot", "Stars" }.Select(Art).ToArray();
-        var sparkles = Make("GiftPopupSparkles", giftPopup);
-        sparkles.AddComponent<ParticleSystem>();
-        sparkles.AddComponent<BoxParticalAnim>();
 
         var gm = Make("_GM");
         gm.tag = "GameController";
