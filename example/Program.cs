@@ -19,7 +19,14 @@ public static class Program
         string line;
         while (!Host.QuitRequested && (line = Console.ReadLine()) != null)
         {
-            Command(line);
+            try
+            {
+                Command(line);
+            }
+            catch (Exception e) when (e is FormatException || e is IndexOutOfRangeException || e is NullReferenceException)
+            {
+                Host.Log("cannot read: " + line);
+            }
         }
     }
 
