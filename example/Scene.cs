@@ -159,8 +159,6 @@ public static class Scene
             line.AddComponent<ChangeLinesColor>();
             return line;
         }).ToArray();
-        var rightToLeft = Make("RightToLeftTexts");
-        local.trans = Enumerable.Range(0, 10).Select(i => Label("Trans " + i, rightToLeft).gameObject).ToArray();
 
         var gameArea = Make("GameArea");
         gameArea.AddComponent<Animator>();
@@ -270,6 +268,11 @@ public static class Scene
         var starsWin = Label("ShowStars_Win", winPopup, "+20", false).gameObject;
         var videoWin = Make("VideoStars_Win", winPopup, false);
         videoWin.AddComponent<VideoAd>();
+        // localization's right-to-left copies: trans[4..7] are the mode labels, the others stand on
+        // the screen of their string (next level and the win word, the level, the tutorials' first lines).
+        local.trans = new[] { Label("Trans 0", winPopup), Label("Trans 1", getReady.gameObject), Label("Trans 2", winPopup),
+            Label("Trans 3", guideImages), local.levelMode, local.scoredMode, local.coloredMode, local.shapsMode,
+            Label("Trans 8", coloredPanel), Label("Trans 9", shapesPanel) }.Select(t => t.gameObject).ToArray();
         var winScale = Make("WinScale");
         winScale.AddComponent<Animator>();
         var giftText = Label("GiftText", null, "", false).gameObject;

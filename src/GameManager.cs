@@ -927,7 +927,7 @@ public class GameManager : MonoBehaviour
 					
 			}
 		}
-		instance.MenuTotalScore.text = localization.totalScoreText + totalScore;
+		instance.MenuTotalScore.text = instance.MenuTotalScore.GetComponent<FixArabic>().text = localization.totalScoreText + totalScore;
 		PlayerPrefs.SetInt("TotalScoreSave", totalScore);
 		PlayerPrefs.SetInt("TotalStarsSave", totalstars);
 		instance.leaderBoard.GetComponent<AchievementManager>().OnAddScoreToLeaderBorad();
@@ -964,7 +964,7 @@ public class GameManager : MonoBehaviour
 			}
 		}
 
-		instance.MenuTotalScore.text = localization.totalScoreText + totalScore;
+		instance.MenuTotalScore.text = instance.MenuTotalScore.GetComponent<FixArabic>().text = localization.totalScoreText + totalScore;
 		PlayerPrefs.SetInt("TotalScoreSave", totalScore);
 
 		instance.leaderBoard.GetComponent<AchievementManager>().OnAddScoreToLeaderBorad();
@@ -2132,7 +2132,7 @@ public class GameManager : MonoBehaviour
 	{
 		pauseObj.SetActive(true);
 		pausescore.GetComponent<Text>().text = levelScore.ToString("F0");
-		pauseHighScore.GetComponent<Text>().text = localization.pauseTotalScore + totalScore.ToString("F0");
+		pauseHighScore.GetComponent<Text>().text = pauseHighScore.GetComponent<FixArabic>().text = localization.pauseTotalScore + totalScore.ToString("F0");
 		if(PlayerPrefs.GetInt("LangugeSave") >= 6)
 		{
 			pauseHighScore.GetComponent<FixArabic>().ShowText();

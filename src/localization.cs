@@ -773,14 +773,16 @@ public class localization : MonoBehaviour {
 
 
 			exiteText.text = "هل أنت متأكد أنك تريد\n الخروج من اللعبة؟";
-			// For these four fields only Text.text is set before ShowText, and FixArabic.text is
-			// not assigned here.
+			exiteText.GetComponent<FixArabic> ().text = "هل أنت متأكد أنك تريد\n الخروج من اللعبة؟";
 			exiteText.GetComponent<FixArabic> ().ShowText();
 			yes.text = "نعم";
+			yes.GetComponent<FixArabic> ().text = "نعم";
 			yes.GetComponent<FixArabic> ().ShowText();
 			no.text = "لا";
+			no.GetComponent<FixArabic> ().text = "لا";
 			no.GetComponent<FixArabic> ().ShowText();
 			pause.text="وقفة";
+			pause.GetComponent<FixArabic> ().text = "وقفة";
 			pause.GetComponent<FixArabic> ().ShowText();
 
 			PlayerPrefs.SetInt ("LangugeSave", 6);
@@ -931,12 +933,16 @@ public class localization : MonoBehaviour {
 
 
 			exiteText.text = "האם אתה בטוח שאתה \nרוצה לצאת מהמשחק?";
+			exiteText.GetComponent<FixArabic> ().text = "האם אתה בטוח שאתה \nרוצה לצאת מהמשחק?";
 			exiteText.GetComponent<FixArabic> ().ShowText();
 			yes.text = "כן";
+			yes.GetComponent<FixArabic> ().text = "כן";
 			yes.GetComponent<FixArabic> ().ShowText();
 			no.text = "לא";
+			no.GetComponent<FixArabic> ().text = "לא";
 			no.GetComponent<FixArabic> ().ShowText();
 			pause.text="הפסקה";
+			pause.GetComponent<FixArabic> ().text = "הפסקה";
 			pause.GetComponent<FixArabic> ().ShowText();
 
 			PlayerPrefs.SetInt ("LangugeSave", 7);

@@ -1,4 +1,5 @@
 using System.Linq;
+using ArabicSupport;
 using UnityEngine;
 using Xunit;
 
@@ -50,7 +51,56 @@ public class LanguageTests : Play
         Assert.StartsWith("0 : ", arabic);
         Assert.DoesNotContain('\u0645', arabic);
         Assert.Contains('\uFEE3', arabic);
-        Assert.Equal("مراحل", Obj("Trans 4").GetComponent<FixArabic>().text);
+        AssertNoErrors();
+    }
+
+    /// <summary>What a right-to-left label shows: its copy, shaped, and never empty.</summary>
+    static void AssertShaped(string name)
+    {
+        Assert.NotEmpty(TextOf(name));
+        Assert.Equal(ArabicFixer.Fix(Obj(name).GetComponent<FixArabic>().text, true, false), TextOf(name));
+    }
+
+    [Fact]
+    public void InHebrewAndArabicThePopupsPauseMenuTotalAndModeLabelsShowTheirCurrentShapedTexts()
+    {
+        LaunchPlayed();
+        var picker = Find<localization>();
+        foreach (string levels in new[] { "רמות", "مراحل" })
+        {
+            picker.LeftClick();
+            picker.ChnageLanguge();
+            Input.HoldKeyForAFrame("escape");
+            Host.Frame();
+            foreach (string name in new[] { "ExitText", "Yes", "No" }) AssertShaped(name);
+            Game.closeExitPopup();
+
+            Game.ModesButton();
+            Wait(0.6f);
+            Assert.Equal(ArabicFixer.Fix(levels, true, false), TextOf("LevelsMode"));
+            Game.CloseModes();
+            Assert.DoesNotContain(Host.Objects, g => g.activeInHierarchy && g.name.StartsWith("Trans"));
+
+            StartLevelRound();
+            var enemy = TapColourOfNearest();
+            WaitUntil(() => enemy == null);
+            Game.PauseGameButton();
+            AssertShaped("PauseText");
+            AssertShaped("PauseHighScore");
+            Assert.StartsWith(GameManager.totalScore + " : ", TextOf("PauseHighScore"));
+            Game.ResumeGame();
+            WaitForEnemies();
+            TapColourOfNearest(false);
+            WaitUntil(() => Obj("GameOver").activeSelf);
+            Game.HomeButton();
+            AssertShaped("MenuTotalScore");
+            Assert.StartsWith(GameManager.totalScore + " : ", TextOf("MenuTotalScore"));
+            string total = TextOf("MenuTotalScore");
+            Game.ShopButton();
+            Game.CloseShope();
+            Assert.Equal(total, TextOf("MenuTotalScore"));
+            Wait(2);
+        }
         AssertNoErrors();
     }
 }
