@@ -32,8 +32,13 @@ public static class Program
 
     public static void Command(string line)
     {
-        string[] words = line.Trim().Split(' ', 2, StringSplitOptions.RemoveEmptyEntries);
+        // An object's name, which may hold spaces, runs up to the '/' that comes before the first '.'.
+        line = line.Trim();
+        int slash = line.IndexOf('/');
+        string objectName = slash >= 0 && line.IndexOf('.') > slash ? line.Substring(0, slash + 1) : "";
+        string[] words = line.Substring(objectName.Length).Split(' ', 2, StringSplitOptions.RemoveEmptyEntries);
         if (words.Length == 0) return;
+        if (objectName != "") words[0] = objectName + words[0];
         string argument = words.Length > 1 ? words[1] : null;
         switch (words[0])
         {

@@ -339,9 +339,10 @@ public static class Scene
         giftController.sounds = sound;
         giftController.touchObj = Make("TouchScreen", giftPopup, false);
         local.touch = Label("TouchText", giftController.touchObj);
-        giftController.cong_Text = Label("Congratulations", giftPopup).gameObject;
+        // The prize ("1" or "30"), and under it the sentence whose gap it fills; shown and hidden together.
+        giftController.cong_Text = Label("GiftPrize", giftPopup, "", false).gameObject;
+        local.cong = Label("Congratulations", giftController.cong_Text);
         giftController.cong_Text.SetActive(false);
-        local.cong = giftController.cong_Text.GetComponent<Text>();
         giftController.circleSides = Enumerable.Range(1, 4).Select(i =>
         {
             var side = Make("GiftSide " + i, giftPopup);

@@ -1029,8 +1029,8 @@ public class GameManager : MonoBehaviour
 			if(enabeldSound)
 			{
 				sounds.GetComponent<AudioSource>().PlayOneShot(guidSound);
-				PlayerPrefs.SetInt("FirstTimeSave",1);
 			}
+			PlayerPrefs.SetInt("FirstTimeSave",1);
 			
 		}else
 		{
@@ -2245,8 +2245,8 @@ public class GameManager : MonoBehaviour
 			if(enabeldSound)
 			{
 				sounds.GetComponent<AudioSource>().PlayOneShot(guidSound);
-				PlayerPrefs.SetInt("FirstTimeSave",1);
 			}
+			PlayerPrefs.SetInt("FirstTimeSave",1);
 		}else
 		{
 			if(enabeldSound)
@@ -2757,6 +2757,7 @@ public class GameManager : MonoBehaviour
 		rotateSwitch.SetActive(false);
 		drawLineObj.SetActive(false);
 		colorsButtons.SetActive(false);
+		AdsManager.HideBanner();
 		playerWinGame = false;
 
 		tools.SetActive(false);

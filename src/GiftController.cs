@@ -133,7 +133,7 @@ public class GiftController : MonoBehaviour {
 
 			StartCoroutine ("ClosePopup");
 			cong_Text.SetActive (true);
-			if (GameManager.enabelGift) {
+			if (GameManager.enabeldSound) {
 				sounds.GetComponent<AudioSource> ().PlayOneShot (congSound, 1f);
 			}
 

@@ -33,10 +33,13 @@ public class GiftTests : Play
         Assert.True(Obj("GiftPopup").activeSelf);
         Wait(0.2f);
         int prizes = new[] { "IceSave", "LeaserSave", "ShieldSave", "ShotSave" }.Sum(PlayerPrefs.GetInt) + PlayerPrefs.GetInt("TotalStarsSave");
-        Assert.Equal(10 + int.Parse(TextOf("Congratulations")), prizes);
+        Assert.Equal(10 + int.Parse(TextOf("GiftPrize")), prizes);
         Wait(1);
+        Printed();
         Find<GiftController>().ScreenTouched();
-        WaitUntil(() => Obj("Congratulations").activeSelf, 5);
+        WaitUntil(() => Obj("GiftPrize").activeSelf, 5);
+        Assert.Contains("[sound] Congratulations", Printed());
+        Assert.Equal("Congratulations !\nYou Won       from that", TextOf("Congratulations"));
         Assert.False(Obj("WinPopup").activeSelf);
         WaitUntil(() => Obj("WinPopup").activeSelf, 6);
         Assert.False(Obj("GiftPopup").activeSelf);

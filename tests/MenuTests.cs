@@ -24,7 +24,9 @@ public class MenuTests : Play
         Assert.NotEqual(stopped, Enemies()[0].transform.position);
 
         Game.PauseGameButton();
+        Printed();
         Game.PauseBackToHome();
+        Assert.Contains("[ads] banner hidden", Printed());
         Assert.Equal(1, Time.timeScale);
         Assert.False(Obj("Pause").activeSelf);
         Assert.True(Obj("MainMenu").activeSelf);

@@ -70,7 +70,7 @@ public class RewardRulesTests : Play
             GameManager.ShowTakingGift();
             Wait(0.2f);
             Assert.Same(Find<GiftController>().prize[prize], Obj("Prize").GetComponent<SpriteRenderer>().sprite);
-            Assert.Equal(prize == 8 ? "30" : "1", TextOf("Congratulations"));
+            Assert.Equal(prize == 8 ? "30" : "1", TextOf("GiftPrize"));
         }
         Assert.Equal(new[] { 2, 2, 2, 2 }, saves.Select(PlayerPrefs.GetInt));
         Assert.Equal(30, PlayerPrefs.GetInt("TotalStarsSave"));

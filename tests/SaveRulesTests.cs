@@ -20,6 +20,25 @@ public class SaveRulesTests : Play
     }
 
     [Fact]
+    public void AFirstPlayWithTheSoundOffIsSavedInTheLevelAndTheScoredPath()
+    {
+        Launch();
+        Game.SoundButton();
+        Game.PlayNow();
+        Wait(0.3f);
+        Launch();
+        Assert.True(Obj("MainMenu").activeSelf);
+        Assert.False(Obj("LanguagePicker").activeSelf);
+
+        PlayerPrefs.SetInt("FirstTimeSave", 0);
+        Launch();
+        Game.SoundButton();
+        Game.ScoredButton();
+        Wait(0.3f);
+        Assert.Equal(1, PlayerPrefs.GetInt("FirstTimeSave"));
+    }
+
+    [Fact]
     public void EachLanguageSavesItsOwnIndex()
     {
         Launch();

@@ -52,7 +52,7 @@ public class ShopTests : Play
         Game.ShopButton();
         var offer = Game.videoAdsObj_Tools.Single(o => o.activeSelf).GetComponent<VideoAd>();
         string save = new[] { "IceSave", "LeaserSave", "ShieldSave", "ShotSave" }[offer.videoId - 1];
-        offer.watchButton();
+        Program.Command(offer.name + "/VideoAd.watchButton");
         Wait(0.2f);
         Assert.Equal(1, PlayerPrefs.GetInt(save));
         Assert.False(offer.gameObject.activeSelf);
