@@ -197,8 +197,8 @@ public class LevelsManager : MonoBehaviour
     {
         // Only multiples of 5 from 5 to 245 have a block. Any other level reaches the end with no
         // yield, so the coroutine finishes in the same frame and changes nothing. Milestone level
-        // L takes its enemy and shield colours from slot L / 5: level 5 uses slot 1, and level 245
-        // uses slot 49.
+        // L takes its background, enemy and shield colours from slot L / 5: level 5 uses slot 1,
+        // and level 245 uses slot 49.
         if (GameManager.currentLevel == 5)
         {
             // The in-memory count rises before the first wait, but ColorsSave is written only at
@@ -397,7 +397,7 @@ public class LevelsManager : MonoBehaviour
             levelUp_Text.text = "LEVEL UP!";
             foreach (GameObject bg in backgrounds)
             {
-                bg.GetComponent<SpriteRenderer>().color = BGColor_5;
+                bg.GetComponent<SpriteRenderer>().color = BGColor_6;
             }
             GetComponent<GameManager>().enemyPrefab = enemies[6];
             GetComponent<GameManager>().colors[0] = ShildColor_6[0];
@@ -427,7 +427,7 @@ public class LevelsManager : MonoBehaviour
             levelUp_Text.text = "LEVEL UP!";
             foreach (GameObject bg in backgrounds)
             {
-                bg.GetComponent<SpriteRenderer>().color = BGColor_6;
+                bg.GetComponent<SpriteRenderer>().color = BGColor_7;
             }
             GetComponent<GameManager>().enemyPrefab = enemies[7];
             GetComponent<GameManager>().colors[0] = ShildColor_7[0];
@@ -457,7 +457,7 @@ public class LevelsManager : MonoBehaviour
             levelUp_Text.text = "LEVEL UP!";
             foreach (GameObject bg in backgrounds)
             {
-                bg.GetComponent<SpriteRenderer>().color = BGColor_7;
+                bg.GetComponent<SpriteRenderer>().color = BGColor_8;
             }
             GetComponent<GameManager>().enemyPrefab = enemies[8];
             GetComponent<GameManager>().colors[0] = ShildColor_8[0];
@@ -487,7 +487,7 @@ public class LevelsManager : MonoBehaviour
             levelUp_Text.text = "LEVEL UP!";
             foreach (GameObject bg in backgrounds)
             {
-                bg.GetComponent<SpriteRenderer>().color = BGColor_8;
+                bg.GetComponent<SpriteRenderer>().color = BGColor_9;
             }
             GetComponent<GameManager>().enemyPrefab = enemies[9];
             GetComponent<GameManager>().colors[0] = ShildColor_9[0];
@@ -518,7 +518,7 @@ public class LevelsManager : MonoBehaviour
             levelUp_Text.text = "LEVEL UP!";
             foreach (GameObject bg in backgrounds)
             {
-                bg.GetComponent<SpriteRenderer>().color = BGColor_9;
+                bg.GetComponent<SpriteRenderer>().color = BGColor_10;
             }
             GetComponent<GameManager>().enemyPrefab = enemies[10];
             GetComponent<GameManager>().colors[0] = ShildColor_10[0];
@@ -548,7 +548,7 @@ public class LevelsManager : MonoBehaviour
             levelUp_Text.text = "LEVEL UP!";
             foreach (GameObject bg in backgrounds)
             {
-                bg.GetComponent<SpriteRenderer>().color = BGColor_10;
+                bg.GetComponent<SpriteRenderer>().color = BGColor_11;
             }
             GetComponent<GameManager>().enemyPrefab = enemies[11];
             GetComponent<GameManager>().colors[0] = ShildColor_11[0];
@@ -578,7 +578,7 @@ public class LevelsManager : MonoBehaviour
             levelUp_Text.text = "LEVEL UP!";
             foreach (GameObject bg in backgrounds)
             {
-                bg.GetComponent<SpriteRenderer>().color = BGColor_11;
+                bg.GetComponent<SpriteRenderer>().color = BGColor_12;
             }
             GetComponent<GameManager>().enemyPrefab = enemies[12];
             GetComponent<GameManager>().colors[0] = ShildColor_12[0];
@@ -609,7 +609,7 @@ public class LevelsManager : MonoBehaviour
             levelUp_Text.text = "LEVEL UP!";
             foreach (GameObject bg in backgrounds)
             {
-                bg.GetComponent<SpriteRenderer>().color = BGColor_12;
+                bg.GetComponent<SpriteRenderer>().color = BGColor_13;
             }
             GetComponent<GameManager>().enemyPrefab = enemies[13];
             GetComponent<GameManager>().colors[0] = ShildColor_13[0];
@@ -639,7 +639,7 @@ public class LevelsManager : MonoBehaviour
             levelUp_Text.text = "LEVEL UP!";
             foreach (GameObject bg in backgrounds)
             {
-                bg.GetComponent<SpriteRenderer>().color = BGColor_13;
+                bg.GetComponent<SpriteRenderer>().color = BGColor_14;
             }
             GetComponent<GameManager>().enemyPrefab = enemies[14];
             GetComponent<GameManager>().colors[0] = ShildColor_14[0];
@@ -669,7 +669,7 @@ public class LevelsManager : MonoBehaviour
             levelUp_Text.text = "LEVEL UP!";
             foreach (GameObject bg in backgrounds)
             {
-                bg.GetComponent<SpriteRenderer>().color = BGColor_14;
+                bg.GetComponent<SpriteRenderer>().color = BGColor_15;
             }
             GetComponent<GameManager>().enemyPrefab = enemies[15];
             GetComponent<GameManager>().colors[0] = ShildColor_15[0];
@@ -699,7 +699,7 @@ public class LevelsManager : MonoBehaviour
             levelUp_Text.text = "LEVEL UP!";
             foreach (GameObject bg in backgrounds)
             {
-                bg.GetComponent<SpriteRenderer>().color = BGColor_15;
+                bg.GetComponent<SpriteRenderer>().color = BGColor_16;
             }
             GetComponent<GameManager>().enemyPrefab = enemies[16];
             GetComponent<GameManager>().colors[0] = ShildColor_16[0];
@@ -729,7 +729,7 @@ public class LevelsManager : MonoBehaviour
             levelUp_Text.text = "LEVEL UP!";
             foreach (GameObject bg in backgrounds)
             {
-                bg.GetComponent<SpriteRenderer>().color = BGColor_16;
+                bg.GetComponent<SpriteRenderer>().color = BGColor_17;
             }
             GetComponent<GameManager>().enemyPrefab = enemies[17];
             GetComponent<GameManager>().colors[0] = ShildColor_17[0];
@@ -759,7 +759,7 @@ public class LevelsManager : MonoBehaviour
             levelUp_Text.text = "LEVEL UP!";
             foreach (GameObject bg in backgrounds)
             {
-                bg.GetComponent<SpriteRenderer>().color = BGColor_17;
+                bg.GetComponent<SpriteRenderer>().color = BGColor_18;
             }
             GetComponent<GameManager>().enemyPrefab = enemies[18];
             GetComponent<GameManager>().colors[0] = ShildColor_18[0];
@@ -790,7 +790,7 @@ public class LevelsManager : MonoBehaviour
             levelUp_Text.text = "LEVEL UP!";
             foreach (GameObject bg in backgrounds)
             {
-                bg.GetComponent<SpriteRenderer>().color = BGColor_18;
+                bg.GetComponent<SpriteRenderer>().color = BGColor_19;
             }
             GetComponent<GameManager>().enemyPrefab = enemies[19];
             GetComponent<GameManager>().colors[0] = ShildColor_19[0];
@@ -820,7 +820,7 @@ public class LevelsManager : MonoBehaviour
             levelUp_Text.text = "LEVEL UP!";
             foreach (GameObject bg in backgrounds)
             {
-                bg.GetComponent<SpriteRenderer>().color = BGColor_19;
+                bg.GetComponent<SpriteRenderer>().color = BGColor_20;
             }
             GetComponent<GameManager>().enemyPrefab = enemies[20];
             GetComponent<GameManager>().colors[0] = ShildColor_20[0];
@@ -850,7 +850,7 @@ public class LevelsManager : MonoBehaviour
             levelUp_Text.text = "LEVEL UP!";
             foreach (GameObject bg in backgrounds)
             {
-                bg.GetComponent<SpriteRenderer>().color = BGColor_20;
+                bg.GetComponent<SpriteRenderer>().color = BGColor_21;
             }
             GetComponent<GameManager>().enemyPrefab = enemies[21];
             GetComponent<GameManager>().colors[0] = ShildColor_21[0];
@@ -882,7 +882,7 @@ public class LevelsManager : MonoBehaviour
             levelUp_Text.text = "LEVEL UP!";
             foreach (GameObject bg in backgrounds)
             {
-                bg.GetComponent<SpriteRenderer>().color = BGColor_21;
+                bg.GetComponent<SpriteRenderer>().color = BGColor_22;
             }
             GetComponent<GameManager>().enemyPrefab = enemies[22];
             GetComponent<GameManager>().colors[0] = ShildColor_22[0];
@@ -912,7 +912,7 @@ public class LevelsManager : MonoBehaviour
             levelUp_Text.text = "LEVEL UP!";
             foreach (GameObject bg in backgrounds)
             {
-                bg.GetComponent<SpriteRenderer>().color = BGColor_22;
+                bg.GetComponent<SpriteRenderer>().color = BGColor_23;
             }
             GetComponent<GameManager>().enemyPrefab = enemies[23];
             GetComponent<GameManager>().colors[0] = ShildColor_23[0];
@@ -942,7 +942,7 @@ public class LevelsManager : MonoBehaviour
             levelUp_Text.text = "LEVEL UP!";
             foreach (GameObject bg in backgrounds)
             {
-                bg.GetComponent<SpriteRenderer>().color = BGColor_23;
+                bg.GetComponent<SpriteRenderer>().color = BGColor_24;
             }
             GetComponent<GameManager>().enemyPrefab = enemies[24];
             GetComponent<GameManager>().colors[0] = ShildColor_24[0];
@@ -972,7 +972,7 @@ public class LevelsManager : MonoBehaviour
             levelUp_Text.text = "LEVEL UP!";
             foreach (GameObject bg in backgrounds)
             {
-                bg.GetComponent<SpriteRenderer>().color = BGColor_24;
+                bg.GetComponent<SpriteRenderer>().color = BGColor_25;
             }
             GetComponent<GameManager>().enemyPrefab = enemies[25];
             GetComponent<GameManager>().colors[0] = ShildColor_25[0];
@@ -1002,7 +1002,7 @@ public class LevelsManager : MonoBehaviour
             levelUp_Text.text = "LEVEL UP!";
             foreach (GameObject bg in backgrounds)
             {
-                bg.GetComponent<SpriteRenderer>().color = BGColor_25;
+                bg.GetComponent<SpriteRenderer>().color = BGColor_26;
             }
             GetComponent<GameManager>().enemyPrefab = enemies[26];
             GetComponent<GameManager>().colors[0] = ShildColor_26[0];
@@ -1032,7 +1032,7 @@ public class LevelsManager : MonoBehaviour
             levelUp_Text.text = "LEVEL UP!";
             foreach (GameObject bg in backgrounds)
             {
-                bg.GetComponent<SpriteRenderer>().color = BGColor_26;
+                bg.GetComponent<SpriteRenderer>().color = BGColor_27;
             }
             GetComponent<GameManager>().enemyPrefab = enemies[27];
             GetComponent<GameManager>().colors[0] = ShildColor_27[0];
@@ -1062,7 +1062,7 @@ public class LevelsManager : MonoBehaviour
             levelUp_Text.text = "LEVEL UP!";
             foreach (GameObject bg in backgrounds)
             {
-                bg.GetComponent<SpriteRenderer>().color = BGColor_27;
+                bg.GetComponent<SpriteRenderer>().color = BGColor_28;
             }
             GetComponent<GameManager>().enemyPrefab = enemies[28];
             GetComponent<GameManager>().colors[0] = ShildColor_28[0];
@@ -1092,7 +1092,7 @@ public class LevelsManager : MonoBehaviour
             levelUp_Text.text = "LEVEL UP!";
             foreach (GameObject bg in backgrounds)
             {
-                bg.GetComponent<SpriteRenderer>().color = BGColor_28;
+                bg.GetComponent<SpriteRenderer>().color = BGColor_29;
             }
             GetComponent<GameManager>().enemyPrefab = enemies[29];
             GetComponent<GameManager>().colors[0] = ShildColor_29[0];
@@ -1122,7 +1122,7 @@ public class LevelsManager : MonoBehaviour
             levelUp_Text.text = "LEVEL UP!";
             foreach (GameObject bg in backgrounds)
             {
-                bg.GetComponent<SpriteRenderer>().color = BGColor_29;
+                bg.GetComponent<SpriteRenderer>().color = BGColor_30;
             }
             GetComponent<GameManager>().enemyPrefab = enemies[30];
             GetComponent<GameManager>().colors[0] = ShildColor_30[0];
@@ -1152,7 +1152,7 @@ public class LevelsManager : MonoBehaviour
             levelUp_Text.text = "LEVEL UP!";
             foreach (GameObject bg in backgrounds)
             {
-                bg.GetComponent<SpriteRenderer>().color = BGColor_30;
+                bg.GetComponent<SpriteRenderer>().color = BGColor_31;
             }
             GetComponent<GameManager>().enemyPrefab = enemies[31];
             GetComponent<GameManager>().colors[0] = ShildColor_31[0];
@@ -1182,7 +1182,7 @@ public class LevelsManager : MonoBehaviour
             levelUp_Text.text = "LEVEL UP!";
             foreach (GameObject bg in backgrounds)
             {
-                bg.GetComponent<SpriteRenderer>().color = BGColor_31;
+                bg.GetComponent<SpriteRenderer>().color = BGColor_32;
             }
             GetComponent<GameManager>().enemyPrefab = enemies[32];
             GetComponent<GameManager>().colors[0] = ShildColor_32[0];
@@ -1212,7 +1212,7 @@ public class LevelsManager : MonoBehaviour
             levelUp_Text.text = "LEVEL UP!";
             foreach (GameObject bg in backgrounds)
             {
-                bg.GetComponent<SpriteRenderer>().color = BGColor_32;
+                bg.GetComponent<SpriteRenderer>().color = BGColor_33;
             }
             GetComponent<GameManager>().enemyPrefab = enemies[33];
             GetComponent<GameManager>().colors[0] = ShildColor_33[0];
@@ -1242,7 +1242,7 @@ public class LevelsManager : MonoBehaviour
             levelUp_Text.text = "LEVEL UP!";
             foreach (GameObject bg in backgrounds)
             {
-                bg.GetComponent<SpriteRenderer>().color = BGColor_33;
+                bg.GetComponent<SpriteRenderer>().color = BGColor_34;
             }
             GetComponent<GameManager>().enemyPrefab = enemies[34];
             GetComponent<GameManager>().colors[0] = ShildColor_34[0];
@@ -1272,7 +1272,7 @@ public class LevelsManager : MonoBehaviour
             levelUp_Text.text = "LEVEL UP!";
             foreach (GameObject bg in backgrounds)
             {
-                bg.GetComponent<SpriteRenderer>().color = BGColor_34;
+                bg.GetComponent<SpriteRenderer>().color = BGColor_35;
             }
             GetComponent<GameManager>().enemyPrefab = enemies[35];
             GetComponent<GameManager>().colors[0] = ShildColor_35[0];
@@ -1302,7 +1302,7 @@ public class LevelsManager : MonoBehaviour
             levelUp_Text.text = "LEVEL UP!";
             foreach (GameObject bg in backgrounds)
             {
-                bg.GetComponent<SpriteRenderer>().color = BGColor_35;
+                bg.GetComponent<SpriteRenderer>().color = BGColor_36;
             }
             GetComponent<GameManager>().enemyPrefab = enemies[36];
             GetComponent<GameManager>().colors[0] = ShildColor_36[0];
@@ -1332,7 +1332,7 @@ public class LevelsManager : MonoBehaviour
             levelUp_Text.text = "LEVEL UP!";
             foreach (GameObject bg in backgrounds)
             {
-                bg.GetComponent<SpriteRenderer>().color = BGColor_36;
+                bg.GetComponent<SpriteRenderer>().color = BGColor_37;
             }
             GetComponent<GameManager>().enemyPrefab = enemies[37];
             GetComponent<GameManager>().colors[0] = ShildColor_37[0];
@@ -1362,7 +1362,7 @@ public class LevelsManager : MonoBehaviour
             levelUp_Text.text = "LEVEL UP!";
             foreach (GameObject bg in backgrounds)
             {
-                bg.GetComponent<SpriteRenderer>().color = BGColor_37;
+                bg.GetComponent<SpriteRenderer>().color = BGColor_38;
             }
             GetComponent<GameManager>().enemyPrefab = enemies[38];
             GetComponent<GameManager>().colors[0] = ShildColor_38[0];
@@ -1392,7 +1392,7 @@ public class LevelsManager : MonoBehaviour
             levelUp_Text.text = "LEVEL UP!";
             foreach (GameObject bg in backgrounds)
             {
-                bg.GetComponent<SpriteRenderer>().color = BGColor_38;
+                bg.GetComponent<SpriteRenderer>().color = BGColor_39;
             }
             GetComponent<GameManager>().enemyPrefab = enemies[39];
             GetComponent<GameManager>().colors[0] = ShildColor_39[0];
@@ -1422,7 +1422,7 @@ public class LevelsManager : MonoBehaviour
             levelUp_Text.text = "LEVEL UP!";
             foreach (GameObject bg in backgrounds)
             {
-                bg.GetComponent<SpriteRenderer>().color = BGColor_39;
+                bg.GetComponent<SpriteRenderer>().color = BGColor_40;
             }
             GetComponent<GameManager>().enemyPrefab = enemies[40];
             GetComponent<GameManager>().colors[0] = ShildColor_40[0];
@@ -1453,7 +1453,7 @@ public class LevelsManager : MonoBehaviour
             levelUp_Text.text = "LEVEL UP!";
             foreach (GameObject bg in backgrounds)
             {
-                bg.GetComponent<SpriteRenderer>().color = BGColor_40;
+                bg.GetComponent<SpriteRenderer>().color = BGColor_41;
             }
             GetComponent<GameManager>().enemyPrefab = enemies[41];
             GetComponent<GameManager>().colors[0] = ShildColor_41[0];
@@ -1483,7 +1483,7 @@ public class LevelsManager : MonoBehaviour
             levelUp_Text.text = "LEVEL UP!";
             foreach (GameObject bg in backgrounds)
             {
-                bg.GetComponent<SpriteRenderer>().color = BGColor_41;
+                bg.GetComponent<SpriteRenderer>().color = BGColor_42;
             }
             GetComponent<GameManager>().enemyPrefab = enemies[42];
             GetComponent<GameManager>().colors[0] = ShildColor_42[0];
@@ -1513,7 +1513,7 @@ public class LevelsManager : MonoBehaviour
             levelUp_Text.text = "LEVEL UP!";
             foreach (GameObject bg in backgrounds)
             {
-                bg.GetComponent<SpriteRenderer>().color = BGColor_42;
+                bg.GetComponent<SpriteRenderer>().color = BGColor_43;
             }
             GetComponent<GameManager>().enemyPrefab = enemies[43];
             GetComponent<GameManager>().colors[0] = ShildColor_43[0];
@@ -1543,7 +1543,7 @@ public class LevelsManager : MonoBehaviour
             levelUp_Text.text = "LEVEL UP!";
             foreach (GameObject bg in backgrounds)
             {
-                bg.GetComponent<SpriteRenderer>().color = BGColor_43;
+                bg.GetComponent<SpriteRenderer>().color = BGColor_44;
             }
             GetComponent<GameManager>().enemyPrefab = enemies[44];
             GetComponent<GameManager>().colors[0] = ShildColor_44[0];
@@ -1573,7 +1573,7 @@ public class LevelsManager : MonoBehaviour
             levelUp_Text.text = "LEVEL UP!";
             foreach (GameObject bg in backgrounds)
             {
-                bg.GetComponent<SpriteRenderer>().color = BGColor_44;
+                bg.GetComponent<SpriteRenderer>().color = BGColor_45;
             }
             GetComponent<GameManager>().enemyPrefab = enemies[45];
             GetComponent<GameManager>().colors[0] = ShildColor_45[0];
@@ -1604,7 +1604,7 @@ public class LevelsManager : MonoBehaviour
             levelUp_Text.text = "LEVEL UP!";
             foreach (GameObject bg in backgrounds)
             {
-                bg.GetComponent<SpriteRenderer>().color = BGColor_45;
+                bg.GetComponent<SpriteRenderer>().color = BGColor_46;
             }
             GetComponent<GameManager>().enemyPrefab = enemies[46];
             GetComponent<GameManager>().colors[0] = ShildColor_46[0];
@@ -1634,7 +1634,7 @@ public class LevelsManager : MonoBehaviour
             levelUp_Text.text = "LEVEL UP!";
             foreach (GameObject bg in backgrounds)
             {
-                bg.GetComponent<SpriteRenderer>().color = BGColor_46;
+                bg.GetComponent<SpriteRenderer>().color = BGColor_47;
             }
             GetComponent<GameManager>().enemyPrefab = enemies[47];
             GetComponent<GameManager>().colors[0] = ShildColor_47[0];
@@ -1664,7 +1664,7 @@ public class LevelsManager : MonoBehaviour
             levelUp_Text.text = "LEVEL UP!";
             foreach (GameObject bg in backgrounds)
             {
-                bg.GetComponent<SpriteRenderer>().color = BGColor_47;
+                bg.GetComponent<SpriteRenderer>().color = BGColor_48;
             }
             GetComponent<GameManager>().enemyPrefab = enemies[48];
             GetComponent<GameManager>().colors[0] = ShildColor_48[0];
@@ -1697,7 +1697,7 @@ public class LevelsManager : MonoBehaviour
             levelUp_Text.text = "LEVEL UP!";
             foreach (GameObject bg in backgrounds)
             {
-                bg.GetComponent<SpriteRenderer>().color = BGColor_48;
+                bg.GetComponent<SpriteRenderer>().color = BGColor_49;
             }
             GetComponent<GameManager>().enemyPrefab = enemies[49];
             GetComponent<GameManager>().colors[0] = ShildColor_49[0];

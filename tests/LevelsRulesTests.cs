@@ -40,6 +40,22 @@ public class LevelsRulesTests : Play
         Assert.Equal("LEVEL UP!", TextOf("LevelUpText"));
     }
 
+    [Fact]
+    public void ALaterMilestoneTakesTheBackgroundOfItsOwnSlot()
+    {
+        Launch();
+        PlayerPrefs.SetInt("LevelSave", 30);
+        PlayerPrefs.SetInt("EnemyDestroiedSave", 2);
+        PlayerPrefs.SetInt("ColorsSave", 5);
+        LaunchPlayed();
+        StartLevelRound();
+        DefendRound();
+        Wait(1.2f);
+        var levels = Find<LevelsManager>();
+        Assert.Equal(Theme(6), Sectors());
+        Assert.Equal(levels.BGColor_6, levels.backgrounds[0].GetComponent<SpriteRenderer>().color);
+    }
+
     [Theory]
     [InlineData(3, 3, 1.6f)]
     [InlineData(60, 49, 2.8f)]
