@@ -164,6 +164,10 @@ public class GameManager : MonoBehaviour
 
 	public static float alphaColor = 255.0f;
 	private static bool frozenMode = false;
+	/// <summary>
+	/// The pending ResetSpeed; a new round stops it, as its speed reset already ends the freeze.
+	/// </summary>
+	private static Coroutine resetSpeed;
 
 	public float nextRotation;
 	public bool RotateCircle;
@@ -276,7 +280,7 @@ public class GameManager : MonoBehaviour
 
 			// When the timer expires the overlays are hidden and the timer is reset, ready for the
 			// next freeze.
-			if(frozenTime <= 0 && circels.Count > 0)
+			if(frozenTime <= 0)
 			{
                 foreach (Transform child in circels)
                 {
@@ -1249,6 +1253,7 @@ public class GameManager : MonoBehaviour
 		// The speed is restored from startedEnemySpeed here, so speed increases and freezes from
 		// the previous round do not carry over.
 		staticEnemySpeed = startedEnemySpeed;
+		if(resetSpeed != null) StopCoroutine(resetSpeed);
 		currentDestroied = 0;
 		enabelGift = true;
 		tools.SetActive(true);
@@ -1424,7 +1429,7 @@ public class GameManager : MonoBehaviour
 	{
 		staticEnemySpeed /= 2.0f;
 		frozenMode = true;
-		instance.StartCoroutine(ResetSpeed());
+		resetSpeed = instance.StartCoroutine(ResetSpeed());
 		instance.IceButton();
 		
 	}
@@ -2373,6 +2378,7 @@ public class GameManager : MonoBehaviour
 		buttons.SetActive(true);
 
 		staticEnemySpeed = startedEnemySpeed;
+		if(resetSpeed != null) StopCoroutine(resetSpeed);
 		currentDestroied = 0;
 		enabelGift = true;
 
@@ -2520,6 +2526,7 @@ public class GameManager : MonoBehaviour
 		buttons.SetActive(true);
 
 		staticEnemySpeed = startedEnemySpeed;
+		if(resetSpeed != null) StopCoroutine(resetSpeed);
 		currentDestroied = 0;
 		// Coloured rounds never spawn gifts because enabelGift stays false.
 		enabelGift = false;
@@ -2687,6 +2694,7 @@ public class GameManager : MonoBehaviour
 		buttons.SetActive(true);
 
 		staticEnemySpeed = startedEnemySpeed;
+		if(resetSpeed != null) StopCoroutine(resetSpeed);
 		currentDestroied = 0;
 		enabelGift = false;
 

@@ -56,8 +56,8 @@ public class ToolsManager : MonoBehaviour
         if (shieldLoadTime)
         {
             
-            shieldIcon.GetComponent<Image>().fillAmount = shieldTimeEnd/40;
             shieldTimeEnd += Time.deltaTime;
+            shieldIcon.GetComponent<Image>().fillAmount = shieldTimeEnd/40;
             if (shieldTimeEnd >= 40)
             {
                 checkTools();

@@ -40,9 +40,9 @@ public class ToolTests : Play
         Assert.Equal(1f, Fill("ShotIcon"));
 
         Wait(10);
-        Assert.Equal(10f / 20, Fill("FreezeIcon"), 1);
-        Assert.Equal(10f / 30, Fill("LaserIcon"), 1);
-        Assert.Equal(10f / 40, Fill("ShieldIcon"), 1);
+        Assert.Equal(10f / 20, Fill("FreezeIcon"), 0.01f);
+        Assert.Equal(10f / 30, Fill("LaserIcon"), 0.01f);
+        Assert.Equal(10f / 40, Fill("ShieldIcon"), 0.01f);
         Wait(0.2f);
         Assert.False(Obj("Leaser").activeSelf);
         Wait(2);
@@ -50,5 +50,22 @@ public class ToolTests : Play
         Assert.DoesNotContain(Host.Objects, g => g.name == "LeaserCircle(Clone)");
         Assert.True(GameManager.currentDestroy < 30);
         AssertNoErrors();
+    }
+
+    [Fact]
+    public void AFreezeFromAnEndedRoundDoesNotDoubleTheNextRoundsSpeed()
+    {
+        Launch();
+        PlayerPrefs.SetInt("IceSave", 1);
+        LaunchPlayed();
+        StartLevelRound();
+        Find<ToolsManager>().FreezButton();
+        Game.PauseGameButton();
+        Game.PauseBackToHome();
+        Game.PlayNow();
+        WaitUntil(() => Obj("LevelParent").activeSelf);
+        float speed = GameManager.staticEnemySpeed;
+        Wait(15);
+        Assert.True(GameManager.staticEnemySpeed < speed * 1.5f);
     }
 }
