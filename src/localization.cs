@@ -342,12 +342,11 @@ public class localization : MonoBehaviour {
 
 
 
-			// In this branch the mode labels are not in the same order as in the others.
-			levelMode.text="COLORED";
+			levelMode.text="NIVELES";
 
 	
-			scoredMode.text ="NIVELES";
-			coloredMode.text ="GRABAR";
+			scoredMode.text ="GRABAR";
+			coloredMode.text ="COLOREADO";
 			shapsMode.text ="FORMAS";
 
 
@@ -509,9 +508,9 @@ public class localization : MonoBehaviour {
 			levelMode.text ="STUFEN";
 
 			scoredMode.text ="AUFZEICHNEN";
-			coloredMode.text ="COLORED";
+			coloredMode.text ="FARBIG";
 
-			shapsMode.text ="FARBIG";
+			shapsMode.text ="FORMEN";
 
 
 
@@ -559,7 +558,7 @@ public class localization : MonoBehaviour {
 				nextLevel="下一级 : ";
 
 			touch.text="触摸\n屏幕";
-			cong.text="觸摸\n屏幕\",\"祝賀 ! 你贏了";
+			cong.text="祝賀 ! 你贏了";
 			level="水平 ";
 
 			getReady="做好准备";

@@ -54,6 +54,26 @@ public class LanguageTests : Play
         AssertNoErrors();
     }
 
+    [Fact]
+    public void EachLanguageNamesTheFourModesWithFourWordsOfItsOwnAndChineseCongratulates()
+    {
+        Launch();
+        var picker = Find<localization>();
+        string[] modes = { "LevelsMode", "ScoredMode", "ColoredMode", "ShapesMode" };
+        string[] english = modes.Select(TextOf).ToArray();
+        for (int language = 1; language < 8; language++)
+        {
+            picker.RightClick();
+            picker.ChnageLanguge();
+            string[] labels = modes.Select(TextOf).ToArray();
+            Assert.Equal(4, labels.Distinct().Count());
+            Assert.Empty(labels.Intersect(english));
+            if (language == 2) Assert.Equal("NIVELES", labels[0]);
+            if (language == 4) Assert.Equal("FORMEN", labels[3]);
+            if (language == 5) Assert.Equal("祝賀 ! 你贏了", TextOf("Congratulations"));
+        }
+    }
+
     /// <summary>What a right-to-left label shows: its copy, shaped, and never empty.</summary>
     static void AssertShaped(string name)
     {
