@@ -45,9 +45,10 @@ public class BoxParticalAnim : MonoBehaviour {
             this.GetComponent<ParticleSystem>().startColor = _gm.GetComponent<GameManager>().colors[3];
 
             yield return new WaitForSeconds(spawnTime);
+            // Restarts itself to loop. Each pass takes five waits, which is 0.5 s at the default
+            // 0.1.
+            StartCoroutine("ColorAnimation");
         }
-        // Restarts itself to loop. Each pass takes five waits, which is 0.5 s at the default 0.1.
-        StartCoroutine("ColorAnimation");
     }
 
 }

@@ -34,8 +34,8 @@ public class GiftManager : MonoBehaviour {
 			yield return new WaitForSeconds (Random.Range (0.5f, 1.5f));
 			GetComponent<ParticleSystem> ().startColor = _gm.GetComponent<GameManager> ().colors [3];
 			yield return new WaitForSeconds (Random.Range (0.5f, 1.5f));
+			StartCoroutine ("ColorAnimation");
 		}
-		StartCoroutine ("ColorAnimation");
 
 	}
 }

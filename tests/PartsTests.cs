@@ -39,6 +39,11 @@ public class PartsTests : Play
         Object.Instantiate(Game.giftPrefab, new Vector3(9, 9, 0), Quaternion.identity);
         Wait(1.6f);
         Assert.Contains(Clone("Gift(Clone)").GetComponentInChildren<ParticleSystem>().startColor, Game.colors);
+        Obj("_GM").name = "GM away";
+        Object.Instantiate(Game.giftPrefab, new Vector3(9, 9, 0), Quaternion.identity);
+        Object.Instantiate(Obj("GiftPopup").GetComponent<GiftController>().giftPrefab, new Vector3(9, 9, 0), Quaternion.identity);
+        Wait(0.1f);
+        Obj("GM away").name = "_GM";
 
         Object.Instantiate(Game.shieldObj.GetComponent<GreenShieldManager>().particalExp, Vector3.zero, Quaternion.identity);
         Wait(0.9f);
