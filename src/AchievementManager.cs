@@ -52,7 +52,7 @@ public class AchievementManager : MonoBehaviour
     {
         if (GPGDemo.enabelLeaderboard)
         {
-            Social.ShowAchievementsUI();
+            Social.ShowLeaderboardUI();
         }
     }
 

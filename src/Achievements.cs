@@ -53,6 +53,39 @@ public class Achievements : MonoBehaviour
 
         noPlatformsOrClouds300 = Social.CreateAchievement();
         noPlatformsOrClouds300.id = "YOUR_ACHIEVEMENT_ID_NO_PLATFORMS_OR_CLOUDS_300";
+
+        noPlatformsOrClouds500 = Social.CreateAchievement();
+        noPlatformsOrClouds500.id = "YOUR_ACHIEVEMENT_ID_NO_PLATFORMS_OR_CLOUDS_500";
+
+        noPlatformsOrClouds700 = Social.CreateAchievement();
+        noPlatformsOrClouds700.id = "YOUR_ACHIEVEMENT_ID_NO_PLATFORMS_OR_CLOUDS_700";
+
+        score750 = Social.CreateAchievement();
+        score750.id = "YOUR_ACHIEVEMENT_ID_SCORE_750";
+
+        score1500 = Social.CreateAchievement();
+        score1500.id = "YOUR_ACHIEVEMENT_ID_SCORE_1500";
+
+        score3000 = Social.CreateAchievement();
+        score3000.id = "YOUR_ACHIEVEMENT_ID_SCORE_3000";
+
+        fiveCloudsHit = Social.CreateAchievement();
+        fiveCloudsHit.id = "YOUR_ACHIEVEMENT_ID_FIVE_CLOUDS_HIT";
+
+        tenCloudsHit = Social.CreateAchievement();
+        tenCloudsHit.id = "YOUR_ACHIEVEMENT_ID_TEN_CLOUDS_HIT";
+
+        fifteenCloudsHit = Social.CreateAchievement();
+        fifteenCloudsHit.id = "YOUR_ACHIEVEMENT_ID_FIFTEEN_CLOUDS_HIT";
+
+        threePlatformsHit = Social.CreateAchievement();
+        threePlatformsHit.id = "YOUR_ACHIEVEMENT_ID_THREE_PLATFORMS_HIT";
+
+        fivePlatformsHit = Social.CreateAchievement();
+        fivePlatformsHit.id = "YOUR_ACHIEVEMENT_ID_FIVE_PLATFORMS_HIT";
+
+        ninePlatformsHit = Social.CreateAchievement();
+        ninePlatformsHit.id = "YOUR_ACHIEVEMENT_ID_NINE_PLATFORMS_HIT";
     }
 
     /// <summary>
@@ -79,8 +112,9 @@ public class Achievements : MonoBehaviour
     }
 
     /// <summary>
-    /// Reports the goals in the group named by type. A goal is skipped once its handle says
-    /// completed, and 100.0 reports full progress.
+    /// Reports the goals in the group named by type. A score goal needs GameManager.totalScore to
+    /// reach its number; a goal is skipped once its handle says completed, and 100.0 reports full
+    /// progress.
     /// </summary>
     void CheckAchievement(AchievementType type)
     {
@@ -88,17 +122,17 @@ public class Achievements : MonoBehaviour
         {
             case AchievementType.score:
 
-                if (!score750.completed)
+                if (GameManager.totalScore >= 750 && !score750.completed)
                 {
                     Social.ReportProgress("YOUR_ACHIEVEMENT_ID_SCORE_750", 100.0, AchievementSubmitted);
                 }
 
-                if (!score1500.completed)
+                if (GameManager.totalScore >= 1500 && !score1500.completed)
                 {
                     Social.ReportProgress("YOUR_ACHIEVEMENT_ID_SCORE_1500", 100.0, AchievementSubmitted);
                 }
 
-                if (!score3000.completed)
+                if (GameManager.totalScore >= 3000 && !score3000.completed)
                 {
                     Social.ReportProgress("YOUR_ACHIEVEMENT_ID_SCORE_3000", 100.0, AchievementSubmitted);
                 }

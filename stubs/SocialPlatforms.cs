@@ -1,6 +1,6 @@
 // Stand-in for Unity's Social API (UnityEngine.SocialPlatforms) and the Google Play Games plug-in
 // (GooglePlayGames): a sign-in service is not rebuilt. Signing in succeeds; reported scores and
-// progress are kept per id and called back with success; the achievements screen prints them.
+// progress are kept per id and called back with success; the leaderboard screen prints the scores.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -28,7 +28,7 @@ namespace UnityEngine.SocialPlatforms
         ILocalUser localUser { get; }
         void ReportScore(long score, string board, Action<bool> callback);
         void ReportProgress(string achievementID, double progress, Action<bool> callback);
-        void ShowAchievementsUI();
+        void ShowLeaderboardUI();
         IAchievement CreateAchievement();
     }
 
@@ -38,7 +38,7 @@ namespace UnityEngine.SocialPlatforms
         public static ILocalUser localUser { get { return Active.localUser; } }
         public static void ReportScore(long score, string board, Action<bool> callback) { Active.ReportScore(score, board, callback); }
         public static void ReportProgress(string achievementID, double progress, Action<bool> callback) { Active.ReportProgress(achievementID, progress, callback); }
-        public static void ShowAchievementsUI() { Active.ShowAchievementsUI(); }
+        public static void ShowLeaderboardUI() { Active.ShowLeaderboardUI(); }
         public static IAchievement CreateAchievement() { return Active.CreateAchievement(); }
     }
 }
@@ -87,9 +87,9 @@ namespace UnityEngine.SocialPlatforms.Impl
             callback(true);
         }
 
-        public void ShowAchievementsUI()
+        public void ShowLeaderboardUI()
         {
-            Host.Log("[social] achievements: " + string.Join(", ", progress.Select(p => p.Key + " " + p.Value)));
+            Host.Log("[social] leaderboard: " + string.Join(", ", scores.Select(s => s.Key + " " + s.Value)));
         }
 
         public IAchievement CreateAchievement() { return new Achievement(); }

@@ -89,9 +89,10 @@ public class MendTests : Play
     }
 
     [Fact]
-    public void BirdHitReportsItsAchievement()
+    public void AchievementsMakesItsHandlesAtStartAndBirdHitReportsItsOne()
     {
         Launch();
+        Assert.Equal("YOUR_ACHIEVEMENT_ID_SCORE_750", Achievements.score750.id);
         Achievements.BirdHit();
         Assert.Equal(100.0, ((Local)Social.Active).progress[Achievements.allBirdsHit.id]);
     }

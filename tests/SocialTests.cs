@@ -29,7 +29,7 @@ public class SocialTests : Play
         Assert.Contains("[social] score 25 to YOUR_LEADERBOARD_ID", printed);
         Assert.Contains("[social] progress 5 on YOUR_ACHIEVEMENT_ID_SCORE_25", printed);
         playGames.OnShowLeaderBoard();
-        Assert.Contains("[social] achievements: YOUR_ACHIEVEMENT_ID_SCORE_25 5", Printed());
+        Assert.Contains("[social] leaderboard: YOUR_LEADERBOARD_ID 25", Printed());
         playGames.OnLogOut();
         Assert.False(GPGDemo.enabelLeaderboard);
         KillOne();
