@@ -1,5 +1,6 @@
 using System;
 using System.Collections;
+using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
 
@@ -1746,7 +1747,7 @@ public class LevelsManager : MonoBehaviour
             int coloreobj = UnityEngine.Random.Range(0, 3);
             // Only the first four parts are repainted; any further entries in shieldObject keep
             // the colour set above.
-            foreach (GameObject shieldPart in shieldObject.Take4())
+            foreach (GameObject shieldPart in shieldObject.Take(4))
             {
                 shieldPart.GetComponent<SpriteRenderer>().color = shildColors[coloreobj];
             }
@@ -1906,20 +1907,5 @@ public class LevelsManager : MonoBehaviour
         // speed to 0 regardless of the theme speed.
         currentlevelSave = 0;
         StartCoroutine("LoadColors");
-    }
-}
-
-/// <summary>
-/// Helper used by the mode-2 recolouring in ApplyLevelColors.
-/// </summary>
-static class ShieldPartsExtensions
-{
-    /// <summary>
-    /// Copies the first four parts into a new array. Extra parts are left out, and fewer than four
-    /// throws IndexOutOfRangeException. Null entries are copied as they are.
-    /// </summary>
-    public static GameObject[] Take4(this GameObject[] parts)
-    {
-        return new GameObject[] { parts[0], parts[1], parts[2], parts[3] };
     }
 }
