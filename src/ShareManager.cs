@@ -1,5 +1,6 @@
 using UnityEngine;
 using System.Collections;
+using System.IO;
 
 
 public class ShareManager : MonoBehaviour 
@@ -19,7 +20,8 @@ public class ShareManager : MonoBehaviour
         textShare = "I've Scored " + GameManager.totalScore + " ,Can you beat me!!";
 
 		screenShotPath = Application.persistentDataPath + "/screenshot.png";
-		// take screenshot
+		// take screenshot; the previous one is deleted first, so the share waits for this one
+		File.Delete(screenShotPath);
 		Application.CaptureScreenshot("screenshot.png");
 
 		StartCoroutine(StartShare());
@@ -29,6 +31,8 @@ public class ShareManager : MonoBehaviour
 	IEnumerator StartShare()
 	{
 		yield return new WaitForSeconds(0.5f);
+		// the capture is written later, and later still on a slow device
+		while (!File.Exists(screenShotPath)) yield return null;
         Share(textShare, screenShotPath, appUrlAndroid, "Shield Color Share");
     }
 
