@@ -86,4 +86,31 @@ public class LevelsRulesTests : Play
         Assert.True(Obj("Shield").GetComponent<ShieldManager>().enabled);
         Assert.Equal(1.5f, Obj("Switch").GetComponent<RotateSwitch>().speed);
     }
+
+    static void AssertTheme(int theme)
+    {
+        var levels = Find<LevelsManager>();
+        var expected = (Color[])typeof(LevelsManager).GetField("ShildColor_" + theme).GetValue(levels);
+        Assert.Equal(expected, Game.colors);
+        Assert.Equal(expected, levels.shieldObject.Select(s => s.GetComponent<SpriteRenderer>().color).ToArray());
+        Assert.Same(levels.enemies[theme], Game.enemyPrefab);
+    }
+
+    [Fact]
+    public void AScoredGameThatDrawsSlot48ShowsTheme48AndAShapesGameAlwaysTheme0()
+    {
+        LaunchPlayed();
+        Game.ScoredButton();
+        Wait(0.2f);
+        int seed = Enumerable.Range(0, 1000).First(s => { Random.InitState(s); return Random.Range(0, 49) == 48; });
+        Random.InitState(seed);
+        Wait(0.3f);
+        AssertTheme(48);
+
+        PlayerPrefs.SetInt("ColorsSave", 49);
+        Launch();
+        Game.ShapsButton();
+        Wait(0.5f);
+        AssertTheme(0);
+    }
 }

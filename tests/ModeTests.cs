@@ -59,4 +59,45 @@ public class ModeTests : Play
         Assert.Equal(90f, Obj("GameArea").transform.eulerAngles.z, 1);
         AssertNoErrors();
     }
+
+    /// <summary>A held finger follows the enemy while it is still far out.</summary>
+    static void Drag(GameObject enemy)
+    {
+        while (enemy != null)
+        {
+            Assert.True(((Vector2)enemy.transform.position).magnitude > 1.5f, "the enemy got near the shield");
+            Input.Touch(enemy.transform.position);
+            Host.Frame();
+        }
+        Input.Release();
+    }
+
+    [Fact]
+    public void InAColouredRoundADraggedFingerDestroysOtherColoursForOneAndTheShieldsColourForMinusFive()
+    {
+        LaunchPlayed();
+        Game.ColeredButton();
+        Wait(0.6f);
+        Find<ColoredTutorial>().NextImageButton();
+        Find<ColoredTutorial>().NextImageButton();
+        Assert.False(Obj("ColoredTutorialPanel").activeSelf);
+        Wait(7);
+        Color shield = LevelsManager.shieldColor;
+        Assert.Equal(shield, Obj("Shield").GetComponent<SpriteRenderer>().color);
+        Assert.All(Find<LevelsManager>().shieldObject, s => Assert.Equal(shield, s.GetComponent<SpriteRenderer>().color));
+        bool other = false, same = false;
+        while (!(other && same))
+        {
+            WaitForEnemies();
+            var enemy = Enemies().OrderBy(e => ((Vector2)e.transform.position).magnitude).First();
+            WaitUntil(() => ((Vector2)enemy.transform.position).magnitude < 4);
+            bool sameColour = enemy.GetComponent<SpriteRenderer>().color == shield;
+            int before = GameManager.levelScore;
+            Drag(enemy);
+            Assert.Equal(before + (sameColour ? -5 : 1), GameManager.levelScore);
+            other |= !sameColour;
+            same |= sameColour;
+        }
+        AssertNoErrors();
+    }
 }

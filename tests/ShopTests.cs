@@ -69,4 +69,16 @@ public class ShopTests : Play
         Assert.False(Obj("ShowStars_GameOver").activeSelf);
         AssertNoErrors();
     }
+
+    [Fact]
+    public void AnInAppButtonBuysTheSimplePackAndTheStoreAnswersUnpaid()
+    {
+        LaunchPlayed();
+        Printed();
+        Find<InAppManager>().InApp_500Stars();
+        string printed = Printed();
+        Assert.Contains("stars100: unpaid", printed);
+        Assert.Contains("OnPurchaseFailed: FAIL.", printed);
+        Assert.Equal(0, GameManager.totalstars);
+    }
 }

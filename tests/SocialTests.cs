@@ -1,5 +1,7 @@
 using System.IO;
 using UnityEngine;
+using UnityEngine.SocialPlatforms;
+using UnityEngine.SocialPlatforms.Impl;
 using Xunit;
 
 public class SocialTests : Play
@@ -53,5 +55,14 @@ public class SocialTests : Play
         Assert.Contains("EXTRA_TEXT\", \"I've Scored 42 ,Can you beat me!!", intent);
         Assert.Contains("startActivity(android.content.Intent.createChooser())", intent);
         AssertNoErrors();
+    }
+
+    [Fact]
+    public void AchievementsMakesItsHandlesAtStartAndBirdHitReportsItsOne()
+    {
+        Launch();
+        Assert.Equal("YOUR_ACHIEVEMENT_ID_SCORE_750", Achievements.score750.id);
+        Achievements.BirdHit();
+        Assert.Equal(100.0, ((Local)Social.Active).progress[Achievements.allBirdsHit.id]);
     }
 }
