@@ -36,7 +36,7 @@ public class ChangeLinesColor : MonoBehaviour
             GetComponent<Image>().color = _gm.GetComponent<GameManager>().colors[3];
 
             yield return new WaitForSeconds(spawnTime);
+            StartCoroutine("ColorAnimation");
         }
-        StartCoroutine("ColorAnimation");
     }
 }
