@@ -1,6 +1,7 @@
-// Stand-in for Unity's Social API (UnityEngine.SocialPlatforms) and the Google Play Games plug-in
-// (GooglePlayGames): a sign-in service is not rebuilt. Signing in succeeds; reported scores and
-// progress are kept per id and called back with success; the leaderboard screen prints the scores.
+// Stand-in for Unity's Social API (UnityEngine.Social and UnityEngine.SocialPlatforms) and the
+// Google Play Games plug-in (GooglePlayGames): a sign-in service is not rebuilt. Signing in
+// succeeds; reported scores and progress are kept per id and called back with success; the
+// leaderboard screen prints the scores.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -31,7 +32,10 @@ namespace UnityEngine.SocialPlatforms
         void ShowLeaderboardUI();
         IAchievement CreateAchievement();
     }
+}
 
+namespace UnityEngine
+{
     public static class Social
     {
         public static ISocialPlatform Active = new Local();

@@ -1,6 +1,5 @@
 using System.IO;
 using UnityEngine;
-using UnityEngine.SocialPlatforms;
 using UnityEngine.SocialPlatforms.Impl;
 using Xunit;
 
