@@ -90,7 +90,7 @@ public class LevelsRulesTests : Play
     static void AssertTheme(int theme)
     {
         var levels = Find<LevelsManager>();
-        var expected = (Color[])typeof(LevelsManager).GetField("ShildColor_" + theme).GetValue(levels);
+        var expected = Theme(theme);
         Assert.Equal(expected, Game.colors);
         Assert.Equal(expected, levels.shieldObject.Select(s => s.GetComponent<SpriteRenderer>().color).ToArray());
         Assert.Same(levels.enemies[theme], Game.enemyPrefab);
